@@ -21,7 +21,7 @@ namespace TxDemo
                         connection.Open();
                         var reader=command.ExecuteReader();
                         while (reader.Read()) ;
-                        SqlConnection connection2 = new SqlConnection("server=.;integrated security=sspi;database=pubs");
+                        using SqlConnection connection2 = new SqlConnection("server=.;integrated security=sspi;database=pubs");
                         // With the first connection still open, a second connection enlisting in
                         // the same scope makes System.Transactions promote to a distributed
                         // transaction.
